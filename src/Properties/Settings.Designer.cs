@@ -1,0 +1,13 @@
+namespace BitMapEditor.Properties {
+	[System.Runtime.CompilerServices.CompilerGenerated]
+	[System.CodeDom.Compiler.GeneratedCode("Microsoft.VisualStudio.Editors.SettingsDesigner.SettingsSingleFileGenerator", "16.3.0.0")]
+	internal sealed partial class Settings : System.Configuration.ApplicationSettingsBase {
+		private static Settings defaultInstance = ( (Settings)( System.Configuration.ApplicationSettingsBase.Synchronized( new Settings() ) ) );
+
+		public static Settings Default {
+			get {
+				return defaultInstance;
+			}
+		}
+	}
+}
