@@ -6,21 +6,6 @@ using DllShare;
 
 namespace BitMapEditor
 {
-    /// <summary>マウス処理モード</summary>
-    public enum TagMouseModes
-    {
-        /// <summary>ツールバーマウス</summary>
-        MM_TOOLBAR_ZOOMIN, MM_TOOLBAR_SELECT,
-        /// <summary>線色取得</summary>
-        MM_LINE_COLOR, MM_BORDER_COLOR, MM_FIELD_COLOR, MM_NORMAL_FIELD_COLOR,
-        /// <summary>線描画</summary>
-        MM_LINE_PAINT, MM_POLYGON_PAINT, MM_FIELD_PAINT, MM_NORMAL_FIELD_PAINT, 
-        /// <summary>
-        /// END marks the end of the list and no switch here handles it.
-        /// </summary>
-        END
-    }
-
     /// <summary>図形編集クラス</summary>
     public partial class CMainForm : DllPicture.IPicture
     {
