@@ -165,7 +165,11 @@ namespace DllPicture
         {
             base.OnMouseDown( e );
             DragPoint = e.Location;
-            Owner?.Picture_MouseDown( e, ToBitMapPoint( e.Location ) );
+            // 文字入力モードの左クリックは文字の位置にだけ使う
+            if (!(StringPaintMode && e.Button == MouseButtons.Left))
+            {
+                Owner?.Picture_MouseDown( e, ToBitMapPoint( e.Location ) );
+            }
         }
 
         protected override void OnMouseMove( MouseEventArgs e )

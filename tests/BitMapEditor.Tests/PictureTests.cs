@@ -146,6 +146,8 @@ namespace BitMapEditor.Tests
             Ui.Menu( Form, "文字TToolStripMenuItem" );
             Assert.True( picture.GetStringPaintMode() );
             Point click = Point.Round( new PointF( picture.Offset.X + 12 * picture.ViewScale, picture.Offset.Y + 14 * picture.ViewScale ) );
+            Form.MouseModeSet( TagMouseModes.MM_NORMAL_FIELD_PAINT );
+            Ui.Invoke( picture, "OnMouseDown", new MouseEventArgs( MouseButtons.Left, 1, click.X, click.Y, 0 ) );
             Ui.Invoke( picture, "OnMouseClick", new MouseEventArgs( MouseButtons.Left, 1, click.X, click.Y, 0 ) );
             TextBox input = (TextBox)picture.Controls[picture.Controls.Count - 1];
             input.Text = "WW";
