@@ -20,7 +20,7 @@ namespace DllShare
             string Newest = CVersionCheckDlg.GetNewestVersion( _ShareData );
             if (Newest != null && CVersionCheckDlg.IsNewer( Newest, _ShareData.Version ))
             {
-                MessageBox.Show( "新しいバージョン " + Newest + " があります。", "バージョンアップチェック" );
+                MessageBox.Show( CVersionCheckDlg.NewerMessage( Newest ), "バージョンアップチェック" );
             }
         }
     }

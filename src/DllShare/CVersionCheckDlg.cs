@@ -10,19 +10,15 @@ namespace DllShare
         /// <summary>最新バージョンを確認して知らせる</summary>
         public static void Check( CShareData _ShareData )
         {
-            MessageBox.Show( CheckMessage( _ShareData ), "バージョンアップチェック" );
+            string Newest = GetNewestVersion( _ShareData );
+            MessageBox.Show( Newest == null ? "バージョンを確認できませんでした。"
+                           : IsNewer( Newest, _ShareData.Version ) ? NewerMessage( Newest ) : "最新のバージョンです。"
+                           , "バージョンアップチェック" );
         }
 
-        internal static string CheckMessage( CShareData _ShareData )
+        internal static string NewerMessage( string _Newest )
         {
-            string Newest = GetNewestVersion( _ShareData );
-            if (Newest == null)
-            {
-                return "バージョンを確認できませんでした。";
-            }
-            return IsNewer( Newest, _ShareData.Version )
-                ? "新しいバージョン " + Newest + " があります。"
-                : "最新のバージョンです。";
+            return "新しいバージョン " + _Newest + " があります。";
         }
 
         /// <summary>サポートサイトから最新バージョンを取得する (取得できない時は null)</summary>
