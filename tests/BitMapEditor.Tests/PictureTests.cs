@@ -45,6 +45,21 @@ namespace BitMapEditor.Tests
         }
 
         [Fact]
+        public void DragMovesTheImageInSelectMode_TheWheelScrollsIt_AndThePictureGrowsWithTheWindow()
+        {
+            CPicture picture = Form.PB_Picture;
+            PointF start = picture.Offset;
+            Ui.Invoke( picture, "OnMouseDown", new MouseEventArgs( MouseButtons.Left, 1, 50, 50, 0 ) );
+            Ui.Invoke( picture, "OnMouseMove", new MouseEventArgs( MouseButtons.Left, 0, 70, 40, 0 ) );
+            Assert.Equal( new PointF( start.X + 20, start.Y - 10 ), picture.Offset );
+            Ui.Invoke( Form, "OnMouseWheel", new MouseEventArgs( MouseButtons.None, 0, 100, 100, -120 ) );
+            Assert.True( picture.Offset.Y < start.Y - 10 );
+            Size size = picture.Size;
+            Form.ClientSize += new Size( 100, 50 );
+            Assert.Equal( size + new Size( 100, 50 ), picture.Size );
+        }
+
+        [Fact]
         public void LineIsDrawnBetweenTwoClicksInTheSwatchColour_AndRightClickCancels()
         {
             Ui.Menu( Form, "ラインLToolStripMenuItem" );
