@@ -192,7 +192,7 @@ namespace DllPicture
         protected override void OnMouseClick( MouseEventArgs e )
         {
             base.OnMouseClick( e );
-            if (StringPaintMode && e.Button == MouseButtons.Left && Data != null)
+            if (StringPaintMode && e.Button == MouseButtons.Left)
             {
                 StartString( e.Location );
             }
