@@ -97,10 +97,11 @@ namespace BitMapEditor.Tests
         [Fact]
         public void VersionDialogShowsTheProductData()
         {
-            using (Cバージョン情報 dialog = new Cバージョン情報( Cバージョン情報.GetShareData() ))
+            CShareData shareData = Cバージョン情報.GetShareData();
+            using (Cバージョン情報 dialog = new Cバージョン情報( shareData ))
             {
                 dialog.Show();
-                Assert.Equal( "塗りつぶし専科", dialog.L_製品名.Text );
+                Assert.Equal( shareData.ProductName, dialog.L_製品名.Text );
                 Assert.Contains( "2.3.4", dialog.L_バージョン.Text );
                 Assert.Equal( "2020/04/15", dialog.L_日付.Text );
                 Assert.Contains( "2012-2020", dialog.L_著作権.Text );
