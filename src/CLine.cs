@@ -63,6 +63,7 @@ namespace BitMapEditor {
         }
 
         private void B_ライン_Click(object sender, EventArgs e) {
+            CancelLine();
             MainForm.MouseModeSet(TagMouseModes.MM_LINE_PAINT);
         }
 

@@ -77,6 +77,11 @@ namespace BitMapEditor.Tests
             Press( 0, 0, MouseButtons.Right );
             Press( 8, 5 );
             Assert.Equal( Color.White.ToArgb(), Pixel( 8, 5 ) );
+            Ui.Click( Form.LineDlg, "B_多角形開始" );
+            Press( 2, 12 );
+            Ui.Click( Form.LineDlg, "B_ライン" );
+            Press( 8, 12 );
+            Assert.Equal( Color.White.ToArgb(), Pixel( 5, 12 ) );
         }
 
         [Fact]
