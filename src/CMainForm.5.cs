@@ -226,11 +226,16 @@ namespace BitMapEditor
         /// <summary>ファイルを開く</summary>
         private void OpenFile( string _OpenFileName )
         {
+            // The open file's name and data are put back when the new one fails to load.
+            string OldFileName = OpenFileName;
+            CDIBAction OldDIBData = DIBData;
+            DllExifData.CFileData OldFileData = FileData;
+
             // ファイル名取得
             OpenFileName = _OpenFileName;
 
-            // Any failure while loading leaves the earlier flags as they were and shows a message;
-            // OpenFileName has already been overwritten by then.
+            // Any failure while loading leaves the earlier flags, name and data as they were and
+            // shows a message.
             try
             {
                 //---------------
@@ -265,6 +270,9 @@ namespace BitMapEditor
             }
             catch
             {
+                OpenFileName = OldFileName;
+                DIBData = OldDIBData;
+                FileData = OldFileData;
                 MessageBox.Show( "ファイルを開けません。\n" );
             }
             return;

@@ -44,6 +44,14 @@ namespace BitMapEditor.Tests
             Assert.Equal( new[] { "ファイルを開けません。\n" }, boxes );
             Assert.False( EditingEnabled( form ) );
             form.Dispose();
+            string image = Ui.MakeImage( ".bmp", ImageFormat.Bmp );
+            using (CMainForm open = Ui.Start( image ))
+            {
+                Assert.Equal( boxes, Ui.MessageBoxes( () => Ui.Invoke( open, "OpenFile", path ) ) );
+                Assert.Equal( 40, open.DIBData.DIBWidth );
+                Ui.Menu( open, "ファイルに保存ToolStripMenuItem" );
+            }
+            Assert.Equal( "not an image", File.ReadAllText( path ) );
         }
     }
 }
