@@ -65,7 +65,14 @@ namespace BitMapEditor
         internal void CursorSet( Cursor _Cursor )
         {
             // The cursor is set on the form, so it applies over all of its child controls.
+            Cursor OldCursor = this.Cursor;
             this.Cursor = _Cursor;
+
+            // A cursor built from the resources is released once it is replaced; the default one is shared.
+            if (OldCursor != Cursors.Default && OldCursor != _Cursor)
+            {
+                OldCursor.Dispose();
+            }
         }
     }
 }
