@@ -69,7 +69,7 @@ namespace BitMapEditor
             this.Cursor = _Cursor;
 
             // A cursor built from the resources is released once it is replaced; the default one is shared.
-            if (OldCursor != Cursors.Default && OldCursor != _Cursor)
+            if (OldCursor != Cursors.Default)
             {
                 OldCursor.Dispose();
             }
