@@ -135,16 +135,16 @@ namespace BitMapEditor
             if (Init)
             {
                 // 画面サイズ変化量を求める
-                Size OldSize = this.ClientSize - this.OldClientSize;
+                Size SizeChange = this.ClientSize - this.OldClientSize;
 
                 // 画像サイズを変更する
-                PB_Picture.Size += OldSize;
+                PB_Picture.Size += SizeChange;
 
                 // サポートページ表示ボタン移動
-                B_サポート.Location = new Point(B_サポート.Location.X + OldSize.Width, B_サポート.Location.Y);
+                B_サポート.Location = new Point(B_サポート.Location.X + SizeChange.Width, B_サポート.Location.Y);
 
                 // 取説ボタン移動
-                B_取説.Location = new Point(B_取説.Location.X + OldSize.Width, B_取説.Location.Y);
+                B_取説.Location = new Point(B_取説.Location.X + SizeChange.Width, B_取説.Location.Y);
 
                 // 画像の表示をスクロールバーの情報から更新する
                 PB_Picture.ChangeView();
@@ -191,10 +191,10 @@ namespace BitMapEditor
             string[] FileNames = (string[]) e.Data.GetData( DataFormats.FileDrop );
 
             // ファイル数分ループ
-            foreach (string fileNmu in FileNames)
+            foreach (string FileName in FileNames)
             {
                 // ファイルを開く
-                OpenFile( fileNmu );
+                OpenFile( FileName );
                 // Only the first dropped file is opened and the rest are ignored.
                 break;				// ファイルは１つだけ受け付ける
             }
