@@ -18,7 +18,7 @@ namespace BitMapEditor
         /// </summary>
         internal void PaintLine(PointF _StartPoint, PointF _EndPoint, Color _LineColor)
         {
-            CTurnBackDataList TBDData = new();
+            CTurnBackDataList TBDLData = new();
             int LineColor = ColorTranslator.ToWin32(_LineColor);
             float Cx = _EndPoint.X - _StartPoint.X;
             float Cy = _EndPoint.Y - _StartPoint.Y;
@@ -35,13 +35,13 @@ namespace BitMapEditor
                 if (CoordinatePoint.X >= 0 && CoordinatePoint.Y >= 0 &&CoordinatePoint.X < DIBWidth && CoordinatePoint.Y < DIBHeight)
                 {
                     // The old value is recorded before overwriting so undo can put it back.
-                    TBDData.AddData((int)CoordinatePoint.X, (int)CoordinatePoint.Y, DIB[(int)CoordinatePoint.X, (int)CoordinatePoint.Y]);
+                    TBDLData.AddData((int)CoordinatePoint.X, (int)CoordinatePoint.Y, DIB[(int)CoordinatePoint.X, (int)CoordinatePoint.Y]);
                     DIB[(int)CoordinatePoint.X, (int)CoordinatePoint.Y] = (uint)LineColor;
                 }
                 CoordinatePoint.X += Sx;
                 CoordinatePoint.Y += Sy;
             }
-            TBDLList.Add(TBDData);
+            TBDLList.Add(TBDLData);
         }
         /// <summary>
         /// Fills outward from the clicked pixel through four-way neighbours until the border colour
