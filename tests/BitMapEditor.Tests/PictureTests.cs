@@ -6,7 +6,7 @@ using Xunit;
 
 namespace BitMapEditor.Tests
 {
-    /// <summary>Jobs 3 to 10: view, line, polygon, fills, colour picking, undo and text, through the main form.</summary>
+    /// <summary>View, line, polygon, fills, colour picking, undo and text, through the main form.</summary>
     public class PictureTests : System.IDisposable
     {
         private readonly CMainForm Form = Ui.Start( Ui.MakeImage( ".bmp", ImageFormat.Bmp ) );

@@ -8,7 +8,7 @@ using Xunit;
 
 namespace BitMapEditor.Tests
 {
-    /// <summary>Job 11: saving over the opened file, keeping a JPEG's Exif segment.</summary>
+    /// <summary>Saving over the opened file, keeping a JPEG's Exif segment.</summary>
     public class SaveTests
     {
         /// <summary>An APP1 Exif segment: big-endian TIFF header and one IFD with a Make tag "Cam".</summary>

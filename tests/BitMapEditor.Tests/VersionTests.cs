@@ -9,7 +9,7 @@ using Xunit;
 
 namespace BitMapEditor.Tests
 {
-    /// <summary>Jobs 1, 12 and 13: the start record, the version dialog and the version checks.</summary>
+    /// <summary>The start record, the version dialog and the version checks.</summary>
     public class VersionTests
     {
         /// <summary>The support site, answering the newest version on this machine at SupportWebAddress.</summary>
